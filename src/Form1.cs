@@ -64,7 +64,7 @@ namespace AionLaunch
                 }
                 catch (WebException)
                 {
-                    labelVersion.Text = "The update server did not answer";
+                    labelVersion.Text = "Version: " + settings.localversion + " - the update server did not answer";
                     return;
                 }
                 settings.remoteversion = lines[0].Trim();
