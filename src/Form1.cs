@@ -118,7 +118,6 @@ namespace AionLaunch
                 MessageBox.Show("The game client " + client + " is missing.");
                 return;
             }
-            Settings.Default.Save();
             Process.Start(client, Settings.Default.resolution + " " + Settings.Default.video);
             Close();
         }
